@@ -316,7 +316,7 @@ namespace Console_Text_Game_Compressed
                 Thread.Sleep(400);
                 if (string.Equals(answer, yes))
                 {
-                    loot_roll = random.Next(1, 3);
+                    loot_roll = random.Next(1, 4);
                     if (loot_roll == 1)
                     {
                         Thread.Sleep(300);
@@ -844,7 +844,7 @@ namespace Console_Text_Game_Compressed
                 Thread.Sleep(400);
                 if (string.Equals(answer, yes))
                 {
-                    loot_roll = random.Next(1, 5);
+                    loot_roll = random.Next(1, 6);
                     if (loot_roll == 1)
                     {
                         Thread.Sleep(300);
