@@ -75,7 +75,7 @@ namespace Console_Text_Game_Compressed
             int fight_turn = 1;
             int round = 1;
             int damage_done = 0;
-            int[] all_damage = new int[100]; 
+            int[] all_damage = new int[1000]; 
             int damage_count = 0;
             int base_damage_min = 1;
 
