@@ -133,6 +133,13 @@ namespace Game2PLAIN.Tests
             return true;
         }
 
+        public void PressKeyToExit()
+        {
+            WaitFor("Press a key to exit");
+            Type("");
+            Assert.Equal(0, Exit());
+        }
+
         public int Exit()
         {
             Assert.True(process.WaitForExit((int)Timeout.TotalMilliseconds), "the game did not end");

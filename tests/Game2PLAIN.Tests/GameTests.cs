@@ -12,11 +12,10 @@ namespace Game2PLAIN.Tests
             game.WaitFor("Your class: Mage, Your health: 110, Your damage: 45 , Your armor: 5");
             game.WaitFor("A(n) zombie attacked you, fight!");
             game.WaitFor("You have won!");
-            if (game.WaitFor(GameDriver.ChestQuestion, "Your choice: (number)").EndsWith(GameDriver.ChestQuestion))
+            string chest = game.Chest("yes", "Your choice: (number)");
+            if (chest.Contains(GameDriver.ChestQuestion))
             {
-                game.Type("yes");
-                game.WaitFor("has risen to");
-                game.WaitFor("Your choice: (number)");
+                Assert.Contains("has risen to", chest);
             }
             game.Type("2");
             game.WaitFor("You have chosen to go to: Old Goblin Fortress");
@@ -33,9 +32,7 @@ namespace Game2PLAIN.Tests
             game.Type("2");
             game.WaitFor("You have got the Divine Blessing (tier3)!");
             game.WaitFor("To be continued");
-            game.WaitFor("Press a key to exit");
-            game.Type("");
-            Assert.Equal(0, game.Exit());
+            game.PressKeyToExit();
         }
 
         [Fact]
@@ -44,9 +41,7 @@ namespace Game2PLAIN.Tests
             using var game = new GameDriver();
             game.Start("Knight");
             game.WaitFor("This class doesn't exists");
-            game.WaitFor("Press a key to exit");
-            game.Type("");
-            Assert.Equal(0, game.Exit());
+            game.PressKeyToExit();
         }
 
         [Fact]
@@ -68,9 +63,7 @@ namespace Game2PLAIN.Tests
             Assert.DoesNotContain("equipped", game.WaitFor("Do You want to take a look? Yes/No"));
             game.Type("no");
             Assert.DoesNotContain("Fairy", game.WaitFor("To be continued"));
-            game.WaitFor("Press a key to exit");
-            game.Type("");
-            Assert.Equal(0, game.Exit());
+            game.PressKeyToExit();
         }
 
         [Fact]
@@ -98,9 +91,7 @@ namespace Game2PLAIN.Tests
             game.WaitFor("Pink Divine Boots");
             game.WaitFor("Your armor has risen to: 30");
             game.WaitFor("To be continued");
-            game.WaitFor("Press a key to exit");
-            game.Type("");
-            Assert.Equal(0, game.Exit());
+            game.PressKeyToExit();
         }
     }
 }
