@@ -314,7 +314,7 @@ namespace Console_Text_Game_Compressed
                 answer = Console.ReadLine();
                 Console.WriteLine();
                 Thread.Sleep(400);
-                if (string.Equals(answer, yes))
+                if (string.Equals(answer, yes, StringComparison.OrdinalIgnoreCase))
                 {
                     loot_roll = random.Next(1, 4);
                     if (loot_roll == 1)
@@ -387,7 +387,7 @@ namespace Console_Text_Game_Compressed
             Console.ResetColor();
             Console.WriteLine();
             Console.WriteLine("Your choice: (number)");
-            choice = Convert.ToInt32(Console.ReadLine());
+            int.TryParse(Console.ReadLine(), out choice);
             Console.WriteLine();
             round = 1;
             switch (choice)
@@ -842,7 +842,7 @@ namespace Console_Text_Game_Compressed
                 answer = Console.ReadLine();
                 Console.WriteLine();
                 Thread.Sleep(400);
-                if (string.Equals(answer, yes))
+                if (string.Equals(answer, yes, StringComparison.OrdinalIgnoreCase))
                 {
                     loot_roll = random.Next(1, 6);
                     if (loot_roll == 1)
@@ -976,7 +976,7 @@ namespace Console_Text_Game_Compressed
             Console.ResetColor();
             answer = Console.ReadLine();
             Console.WriteLine();
-            if (answer == yes)
+            if (string.Equals(answer, yes, StringComparison.OrdinalIgnoreCase))
             {
                 Thread.Sleep(300);
                 Console.BackgroundColor = ConsoleColor.Gray;
@@ -1008,7 +1008,7 @@ namespace Console_Text_Game_Compressed
                 Thread.Sleep(200);
                 Console.WriteLine("Your answer: (number)");
                 Console.WriteLine();
-                choice = Convert.ToInt32(Console.ReadLine());
+                int.TryParse(Console.ReadLine(), out choice);
                 Thread.Sleep(1000);
                 if (choice == 2)
                 {

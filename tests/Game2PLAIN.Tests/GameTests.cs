@@ -24,10 +24,10 @@ namespace Game2PLAIN.Tests
                 return;
             }
             game.WaitFor("in Old Goblin Fortress");
-            game.Type("yes");
+            game.Type("Yes");
             string loot = game.WaitFor("Do You want to take a look? Yes/No");
             Assert.Matches(@"(?s)You have found a: ?(Medium Potion!.*Your health|Sword Of Light \(tier 2\)!.*Your damage|Frost Core Shield \(tier 2\)!.*Your (armor|base damage)|HobGoblin Chestplate \(tier 2\)!.*Your armor) has risen to", loot);
-            game.Type("yes");
+            game.Type("Yes");
             game.WaitFor("Your answer: (number)");
             game.Type("2");
             game.WaitFor("You have got the Divine Blessing (tier3)!");
@@ -42,6 +42,16 @@ namespace Game2PLAIN.Tests
             game.Start("Knight");
             game.WaitFor("This class doesn't exists");
             game.PressKeyToExit();
+        }
+
+        [Fact]
+        public void EnterAtTheRoadChoiceGoesOnToTheThief()
+        {
+            using var game = new GameDriver();
+            game.Start("Mage");
+            game.Chest("no", "Your choice: (number)");
+            game.Type("");
+            game.WaitFor("Insane Thief attacked you");
         }
 
         [Fact]
@@ -83,7 +93,7 @@ namespace Game2PLAIN.Tests
             game.WaitFor("Do You want to take a look? Yes/No");
             game.Type("yes");
             game.WaitFor("Your answer: (number)");
-            game.Type("1");
+            game.Type("Waves");
             if (!game.Fight("Butterfly Winged Fairy"))
             {
                 return;
