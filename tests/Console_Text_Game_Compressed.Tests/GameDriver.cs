@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
-namespace Game2PLAIN.Tests
+namespace Console_Text_Game_Compressed.Tests
 {
     // Plays the built game as a player does: its own process in a 120x40 pseudo-terminal (util-linux script).
     class GameDriver : IDisposable
@@ -21,7 +21,7 @@ namespace Game2PLAIN.Tests
 
         public GameDriver()
         {
-            string game = Path.Combine(AppContext.BaseDirectory, "Game2PLAIN.dll");
+            string game = Path.Combine(AppContext.BaseDirectory, "Console_Text_Game_Compressed.dll");
             var start = new ProcessStartInfo("script", new[] { "-qec", $"stty cols 120 rows 40; dotnet \"{game}\"", "/dev/null" })
             {
                 RedirectStandardInput = true,

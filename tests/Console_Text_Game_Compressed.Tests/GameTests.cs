@@ -1,6 +1,6 @@
 using Xunit;
 
-namespace Game2PLAIN.Tests
+namespace Console_Text_Game_Compressed.Tests
 {
     public class GameTests
     {
